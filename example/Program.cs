@@ -59,7 +59,7 @@ public static class Program
 		var body = new GameObject("Player") { tag = "Player" }.AddComponent<Collider>();
 
 		Play(50);
-		foreach (var trigger in new MonoBehaviour[] { trap, roll, chain })
+		foreach (var trigger in new MonoBehaviour[] { trap, trap, roll, chain })
 			trigger.gameObject.SendMessage("OnTriggerEnter", body);
 		crate.SendMessage("OnCollisionEnter", new Collision());
 		Play(550);

@@ -11,6 +11,7 @@ public class ONOff : MonoBehaviour
 
     void OnTriggerEnter(Collider col)
     {
+        if (!place) return;
         
         place.SetActive(true);
         // Invoke delays run on scaled time, so they stretch while the tutorial slows time.
@@ -28,6 +29,7 @@ public class ONOff : MonoBehaviour
     }
     void blaast()
     {
+        if (!place) return;
         
        
          Instantiate(Resources.Load("Prefabs/bomb"), place.transform.position, Quaternion.identity, null);

@@ -38,6 +38,7 @@ public class GameObject : Object
 		Engine.Scene.Add(this);
 	}
 	public void SetActive(bool value) => activeSelf = value;
+	public static implicit operator bool(GameObject o) => Engine.Scene.Contains(o);
 	public T AddComponent<T>() where T : Component, new()
 	{
 		var component = new T { gameObject = this };
@@ -113,8 +114,8 @@ public static class Engine
 	}
 
 	internal static void Call(object target, string method, params object[] args) =>
-		target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(target, args);
+		target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(target, args);
 }
 
-namespace SceneManagement { public static class SceneManager { } }
+namespace SceneManagement { }
 }

@@ -7,7 +7,7 @@ public class JobTests
 
 	static Transform Find(string name) => Engine.Scene.Find(o => o.name == name).transform;
 
-	static bool BombAt(Transform at) => Engine.Scene.Exists(o => o.name == "bomb(Clone)" && o.transform.position.Equals(at.position));
+	static bool BombAt(Transform at) => Engine.Scene.FindAll(o => o.name == "bomb(Clone)" && o.transform.position.Equals(at.position)).Count == 1;
 
 	[Fact]
 	public void MyRotationTurnsEachSecond() => Assert.Equal(90 * 12, Find("Spinner").eulerAngles.y, .1);
