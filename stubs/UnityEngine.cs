@@ -116,6 +116,4 @@ public static class Engine
 	internal static void Call(object target, string method, params object[] args) =>
 		target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(target, args);
 }
-
-namespace SceneManagement { }
 }
