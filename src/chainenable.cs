@@ -17,17 +17,17 @@ void Update () {
 	/// </summary>
 	void OnTriggerEnter (Collider other){
    	if(other.gameObject.tag == "Player"){
-	foreach (var MyRot in P1)
+	foreach (var obj in P1)
 	{			
 	// script chain
 	try {
-	MyRot.GetComponent<MyRotation>().enabled = true;
+	obj.GetComponent<MyRotation>().enabled = true;
 	} catch {}
 	try {
-	MyRot.GetComponent<Xmove>().enabled = true;
+	obj.GetComponent<Xmove>().enabled = true;
 	} catch {}
 	try {
-	MyRot.GetComponent<Ymove>().enabled = true;
+	obj.GetComponent<Ymove>().enabled = true;
 	} catch {}
 //--- EOF script chain
 	}
